@@ -104,7 +104,7 @@ namespace SelroTro.KontrolaWydrukow
 
                 Thread.Sleep(10);
 
-            } while (maxWart > MinId);
+            } while (maxWart >= MinId);
         }
 
         private void MetOdswiezGrid(DataTable FragTabLogi)

@@ -1,0 +1,7 @@
+namespace SelroTro.Ogolne
+{
+    public static class CLOgolne
+    {
+        public static int AktualnieWybranaFilia { get; set; }
+    }
+}
