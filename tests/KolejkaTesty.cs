@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using SelroTro.Komponenty.TreeList;
 using Xunit;
 
 namespace SelroTro.KontrolaWydrukow.Testy
@@ -31,8 +32,10 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Kliknij("btPokazBledy");
 
             Zaznacz("lvBledy", 0);
+            Pole<ContainerListView>("lvBledy").Focus();
+            Pole<TextBox>("edDrukarkaBledy").Focus();
             Pole<TextBox>("edDrukarkaBledy").Text = "PC7";
-            Kliknij("btDrukujZBledow");
+            Assert.Empty(Kliknij("btDrukujZBledow"));
 
             Assert.Equal("N PC7 ", Wartosc("SELECT status || ' ' || pc_id || ' ' || coalesce(opis, '') FROM kolejka_wydruku WHERE druk_id = " + drukId));
             Assert.Empty(Wiersze("lvBledy"));
@@ -47,10 +50,10 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Kliknij("btPokazBledy");
             Zaznacz("lvBledy", 0);
 
-            Odpowiadaj(DialogResult.No, () => Kliknij("btOdrzuc"));
+            Kliknij("btOdrzuc", DialogResult.No);
             Assert.Equal(1L, Wartosc("SELECT count(*) FROM kolejka_wydruku"));
 
-            Assert.Equal(new[] { "Ostrzeżenie" }, Odpowiadaj(DialogResult.Yes, () => Kliknij("btOdrzuc")));
+            Assert.Equal(new[] { "Ostrzeżenie" }, Kliknij("btOdrzuc", DialogResult.Yes));
             Assert.Equal(0L, Wartosc("SELECT count(*) FROM kolejka_wydruku"));
             Assert.Empty(Wiersze("lvBledy"));
         }
@@ -62,16 +65,17 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Kolejka(2, "N", null);
             Kliknij("btPokaz");
             Czekaj(() => Wiersze("lvLogi").Count == 1);
-            Assert.Equal(new[] { "Błąd" }, Odpowiadaj(DialogResult.OK, () => Kliknij("btDrukujZLogow")));
+            Assert.Equal(new[] { "Błąd" }, Kliknij("btDrukujZLogow"));
 
             PokazKolejke();
             Pole<CheckBox>("cbNiepobrane").Checked = true;
             Kliknij("btPokazBledy");
-            Assert.Equal(new[] { "Błąd", "Błąd" }, Odpowiadaj(DialogResult.OK, () => { Kliknij("btDrukujZBledow"); Kliknij("btOdrzuc"); }));
+            Assert.Equal(new[] { "Błąd" }, Kliknij("btDrukujZBledow"));
+            Assert.Equal(new[] { "Błąd" }, Kliknij("btOdrzuc"));
 
             Zaznacz("lvBledy", 0);
             Pole<TextBox>("edDrukarkaBledy").Text = "PC7";
-            Assert.Equal(new[] { "Informacja" }, Odpowiadaj(DialogResult.OK, () => Kliknij("btDrukujZBledow")));
+            Assert.Equal(new[] { "Informacja" }, Kliknij("btDrukujZBledow"));
 
             Assert.Equal("1 N PC1", Wartosc("SELECT count(*) || ' ' || min(status) || ' ' || min(pc_id) FROM kolejka_wydruku"));
             Assert.Equal("", Wiersze("lvLogi")[0][9]);

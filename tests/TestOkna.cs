@@ -39,10 +39,26 @@ namespace SelroTro.KontrolaWydrukow.Testy
             return (T)typeof(FmKontrolaWydruku).GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(okno);
         }
 
-        protected void Kliknij(string przycisk)
+        // Clicks the button and answers every message box that it shows; returns their captions.
+        protected List<string> Kliknij(string przycisk, DialogResult odpowiedz = DialogResult.OK)
         {
-            Pole<Button>(przycisk).PerformClick();
+            List<string> tytuly = new List<string>();
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
+            {
+                timer.Interval = 50;
+                timer.Tick += delegate
+                {
+                    foreach (Form okienko in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                    {
+                        tytuly.Add(okienko.Text);
+                        okienko.DialogResult = odpowiedz;
+                    }
+                };
+                timer.Start();
+                Pole<Button>(przycisk).PerformClick();
+            }
             Application.DoEvents();
+            return tytuly;
         }
 
         protected void PokazKolejke()
@@ -75,27 +91,6 @@ namespace SelroTro.KontrolaWydrukow.Testy
             }
             Thread.Sleep(100);
             Application.DoEvents();
-        }
-
-        // Answers every message box that the action shows, and returns their captions.
-        protected static List<string> Odpowiadaj(DialogResult odpowiedz, Action akcja)
-        {
-            List<string> tytuly = new List<string>();
-            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer())
-            {
-                timer.Interval = 50;
-                timer.Tick += delegate
-                {
-                    foreach (Form okienko in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
-                    {
-                        tytuly.Add(okienko.Text);
-                        okienko.DialogResult = odpowiedz;
-                    }
-                };
-                timer.Start();
-                akcja();
-            }
-            return tytuly;
         }
 
         protected static void Log(int dokId, string rodzaj, int filia, string data)

@@ -20,6 +20,7 @@ namespace SelroTro.Komponenty.TreeList
         private FilterTextBox filtr;
         private int kolumnaSortowania = -1;
         private SortOrder kolejnoscSortowania = SortOrder.None;
+        private string[] wybranyWiersz;
 
         public ContainerListView()
         {
@@ -122,12 +123,14 @@ namespace SelroTro.Komponenty.TreeList
 
         internal void Wyczysc()
         {
+            ZapamietajWybrany();
             wszystkie.Clear();
             base.Items.Clear();
         }
 
         private void Pokaz()
         {
+            ZapamietajWybrany();
             BeginUpdate();
             base.Items.Clear();
             foreach (ContainerListViewItem item in wszystkie)
@@ -140,10 +143,26 @@ namespace SelroTro.Komponenty.TreeList
             EndUpdate();
         }
 
+        // Under Mono a panel is entered again at each move of the focus between its controls, and the form then
+        // fills its list anew: a row that comes back with the same cells as the selected one stays selected.
+        private void ZapamietajWybrany()
+        {
+            wybranyWiersz = base.SelectedItems.Count == 0 ? null : Komorki(base.SelectedItems[0]);
+        }
+
         private void Wyswietl(ContainerListViewItem item)
         {
             item.BackColor = base.Items.Count % 2 == 1 ? BackColorAlternating : BackColor;
             base.Items.Add(item);
+            if (wybranyWiersz != null && Komorki(item).SequenceEqual(wybranyWiersz))
+            {
+                item.Selected = true;
+            }
+        }
+
+        private static string[] Komorki(ListViewItem item)
+        {
+            return item.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(komorka => komorka.Text).ToArray();
         }
 
         // A row passes when one of its visible cells holds the filter's text, case aside.
