@@ -143,8 +143,8 @@ namespace SelroTro.Komponenty.TreeList
             EndUpdate();
         }
 
-        // Under Mono a panel is entered again at each move of the focus between its controls, and the form then
-        // fills its list anew: a row that comes back with the same cells as the selected one stays selected.
+        // Under Mono the page that holds both ends of a move of the focus is entered again, and the form then fills
+        // its list anew: a row that comes back with the same cells as the selected one stays selected.
         private void ZapamietajWybrany()
         {
             wybranyWiersz = base.SelectedItems.Count == 0 ? null : Komorki(base.SelectedItems[0]);
