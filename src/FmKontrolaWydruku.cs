@@ -46,7 +46,9 @@ namespace SelroTro.KontrolaWydrukow
 
         int nrFilii;
 
-        private delegate void DelegOdswiezFragment(DataTable FragTabLogi);
+        private Thread aktWatek;
+
+        private delegate void DelegOdswiezFragment(DataTable FragTabLogi, Thread watek);
 
         private DelegOdswiezFragment OdswiezFragment;
 
@@ -54,14 +56,15 @@ namespace SelroTro.KontrolaWydrukow
         {
             ZWKontrolaWydruku zw = new ZWKontrolaWydruku();
             lvLogi.Items.Clear();
+            aktWatek = null;
 
             int MinID, MaxID;
             zw.ZwrocMinMaxID(dataOd, dataDo, out MinID, out MaxID);
 
             if (MinID + MaxID == 0) return;
 
-            object[] Param = new object[] { MinID, MaxID, dataOd, dataDo };
-            Thread aktWatek = new Thread(PobierzFragment);
+            object[] Param = new object[] { MinID, MaxID, dataOd, dataDo, nrFilii };
+            aktWatek = new Thread(PobierzFragment);
             aktWatek.Priority = ThreadPriority.Lowest;
             aktWatek.Start(Param);
         }
@@ -69,13 +72,14 @@ namespace SelroTro.KontrolaWydrukow
         private void PobierzFragment(object Param)
         {
             ZWKontrolaWydruku zw = new ZWKontrolaWydruku();
-            object[] Parm = new object[1];
+            object[] Parm = new object[] { null, Thread.CurrentThread };
             DataTable FragTabLogi = new DataTable();
             Array TmpParam2 = (Array)Param;
             int MinId = (int)TmpParam2.GetValue(0);
             int MaxId = (int)TmpParam2.GetValue(1);
             DateTime DataOd = (DateTime)TmpParam2.GetValue(2);
             DateTime DataDo = (DateTime)TmpParam2.GetValue(3);
+            int NrFilii = (int)TmpParam2.GetValue(4);
             int step = 100;
 
             int maxWart = MaxId;
@@ -88,7 +92,7 @@ namespace SelroTro.KontrolaWydrukow
                 try
                 {
                     FragTabLogi.Clear();
-                    FragTabLogi = zw.PobierzDaneFragment(minWart, maxWart, prawoDoPodgladu, DataOd, DataDo, nrFilii);
+                    FragTabLogi = zw.PobierzDaneFragment(minWart, maxWart, prawoDoPodgladu, DataOd, DataDo, NrFilii);
 
                     Parm[0] = FragTabLogi;
                     this.lvLogi.Invoke(OdswiezFragment, Parm);
@@ -104,14 +108,14 @@ namespace SelroTro.KontrolaWydrukow
 
                 Thread.Sleep(10);
 
-            } while (maxWart >= MinId);
+            } while (maxWart >= MinId && Thread.CurrentThread == aktWatek);
         }
 
-        private void MetOdswiezGrid(DataTable FragTabLogi)
+        private void MetOdswiezGrid(DataTable FragTabLogi, Thread watek)
         {
             DataRow[] wiersze;
             
-            if (FragTabLogi != null) wiersze = FragTabLogi.Select("", "data_wydruku DESC");
+            if (FragTabLogi != null && watek == aktWatek) wiersze = FragTabLogi.Select("", "data_wydruku DESC");
             else return;
 
             foreach (DataRow row in wiersze)
@@ -224,6 +228,8 @@ namespace SelroTro.KontrolaWydrukow
             if (CLAkcja.SprawdzPrawo("FAP")) { pozycje += "'FK', 'FW', "; }
             if (CLAkcja.SprawdzPrawo("FEP")) { pozycje += "'FE', 'FF', "; }
 
+            if (pozycje == "(") { pozycje += "NULL, "; }
+
             pozycje = pozycje.Substring(0, pozycje.Length - 2);
             pozycje += ")";
 
@@ -234,6 +240,7 @@ namespace SelroTro.KontrolaWydrukow
         {
             ZWKontrolaWydruku zWKontrolaWydruku = new ZWKontrolaWydruku();
             lvLogi.Items.Clear();
+            aktWatek = null;
 
             DataTable tabela = zWKontrolaWydruku.ZwrocLogiWydruku(dataOd, dataDo);
 
@@ -330,6 +337,8 @@ namespace SelroTro.KontrolaWydrukow
             if(cbNiepobrane.Checked)
                 wybraneStatusy.Add("'N'");
 
+            lvBledy.Items.Clear();
+
             if(wybraneStatusy.Count == 0)
                 return;
 
@@ -342,8 +351,6 @@ namespace SelroTro.KontrolaWydrukow
 
             status = "(" + status.Substring(0,status.Length- 1) + ")";
             
-            lvBledy.Items.Clear();
-
             DataTable tabela = zWKontrolaWydruku.ZwrocBledyWydruku(dataOd, dataDo, status, nrFilii);
 
             foreach (DataRow row in tabela.Select())

@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
+using SelroTro.ObiektyDanych;
 using SelroTro.Ogolne;
 using Xunit;
 
@@ -25,6 +27,36 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Kliknij("btPokaz");
             Czekaj(() => Wiersze("lvLogi").Count >= 1);
             Assert.Equal(new[] { "F 2" }, Wiersze("lvLogi").Select(wiersz => wiersz[0]));
+
+            CLUzytkownik.Uzytkownik.Uzyt_id = 2;
+            Kliknij("btPokaz");
+            Czekaj(() => !Pole<Thread>("aktWatek").IsAlive);
+            Assert.Empty(Wiersze("lvLogi"));
+        }
+
+        [Fact]
+        public void OdswiezenieWTrakcieLadowaniaNieMieszaWierszy()
+        {
+            CLBaza.Wykonaj("INSERT INTO dokumenty SELECT n, 'F', 'F ' || n FROM generate_series(1, 300) n;"
+                + " INSERT INTO log_wydruku (dok_id, rodzaj_dokumentu, pc_id, uzyt_id, rodzaj_wydruku, filia_id)"
+                + " SELECT n, 'F', 'PC1', 1, 'Z', n % 2 + 1 FROM generate_series(1, 300) n");
+            Pole<CheckBox>("chBFilia").Checked = true;
+            Pole<ComboBox>("cbFilia").SelectedValue = 2;
+            Pole<CheckBox>("chBFiliaKwyd").Checked = true;
+            Pole<ComboBox>("cbFiliaKw").SelectedValue = 1;
+
+            Kliknij("btPokaz");
+            Kliknij("btPokaz");
+            Czekaj(() => !Pole<Thread>("aktWatek").IsAlive);
+            Assert.Equal(150, Wiersze("lvLogi").Select(wiersz => wiersz[0]).Distinct().Count());
+            Assert.Equal(150, Wiersze("lvLogi").Count);
+
+            Kliknij("btPokaz");
+            PokazKolejke();
+            Kliknij("btPokazBledy");
+            Czekaj(() => !Pole<Thread>("aktWatek").IsAlive);
+            Assert.Equal(new[] { "FILIA 2" }, Wiersze("lvLogi").Select(wiersz => wiersz[10]).Distinct());
+            Assert.Equal(150, Wiersze("lvLogi").Count);
         }
 
         [Fact]
