@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SelroTro.ObiektyDanych;
@@ -37,9 +38,7 @@ namespace SelroTro.KontrolaWydrukow.Testy
         [Fact]
         public void OdswiezenieWTrakcieLadowaniaNieMieszaWierszy()
         {
-            CLBaza.Wykonaj("INSERT INTO dokumenty SELECT n, 'F', 'F ' || n FROM generate_series(1, 300) n;"
-                + " INSERT INTO log_wydruku (dok_id, rodzaj_dokumentu, pc_id, uzyt_id, rodzaj_wydruku, filia_id)"
-                + " SELECT n, 'F', 'PC1', 1, 'Z', n % 2 + 1 FROM generate_series(1, 300) n");
+            Logi(300);
             Pole<CheckBox>("chBFilia").Checked = true;
             Pole<ComboBox>("cbFilia").SelectedValue = 2;
             Pole<CheckBox>("chBFiliaKwyd").Checked = true;
@@ -51,9 +50,9 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Assert.Equal(150, Wiersze("lvLogi").Select(wiersz => wiersz[0]).Distinct().Count());
             Assert.Equal(150, Wiersze("lvLogi").Count);
 
-            Kliknij("btPokaz");
-            PokazKolejke();
-            Kliknij("btPokazBledy");
+            Pole<Button>("btPokaz").PerformClick();
+            typeof(FmKontrolaWydruku).GetMethod("btPokazBledy_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(okno, new object[] { okno, EventArgs.Empty });
             Czekaj(() => !Pole<Thread>("aktWatek").IsAlive);
             Assert.Equal(new[] { "FILIA 2" }, Wiersze("lvLogi").Select(wiersz => wiersz[10]).Distinct());
             Assert.Equal(150, Wiersze("lvLogi").Count);
@@ -77,9 +76,7 @@ namespace SelroTro.KontrolaWydrukow.Testy
         [Fact]
         public void FragmentyPoStuNieGubiaINiePowtarzajaWierszy()
         {
-            CLBaza.Wykonaj("INSERT INTO dokumenty SELECT n, 'F', 'F ' || n FROM generate_series(1, 101) n;"
-                + " INSERT INTO log_wydruku (dok_id, rodzaj_dokumentu, pc_id, uzyt_id, rodzaj_wydruku, filia_id)"
-                + " SELECT n, 'F', 'PC1', 1, 'Z', 1 FROM generate_series(1, 101) n");
+            Logi(101);
 
             Kliknij("btPokaz");
             Czekaj(() => Wiersze("lvLogi").Count >= 101);

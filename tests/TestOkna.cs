@@ -101,6 +101,14 @@ namespace SelroTro.KontrolaWydrukow.Testy
                 new NpgsqlParameter("dok_id", dokId), new NpgsqlParameter("rodzaj", rodzaj), new NpgsqlParameter("filia", filia));
         }
 
+        // Logs the documents F 1 to F ile as printed now, by turns of branch 2 and branch 1.
+        protected static void Logi(int ile)
+        {
+            CLBaza.Wykonaj("INSERT INTO dokumenty SELECT n, 'F', 'F ' || n FROM generate_series(1, :ile) n;"
+                + " INSERT INTO log_wydruku (dok_id, rodzaj_dokumentu, pc_id, uzyt_id, rodzaj_wydruku, filia_id)"
+                + " SELECT n, 'F', 'PC1', 1, 'Z', n % 2 + 1 FROM generate_series(1, :ile) n", new NpgsqlParameter("ile", ile));
+        }
+
         protected static int Kolejka(int dokId, string status, string opis)
         {
             return Convert.ToInt32(CLBaza.ZwrocTabele("INSERT INTO dokumenty VALUES (:dok_id, 'F', 'F ' || :dok_id);"
