@@ -633,7 +633,7 @@ namespace SelroTro.KontrolaWydrukow
             cbFilia.Enabled = chBFilia.Checked;
         }
 
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void chBFiliaKwyd_CheckedChanged(object sender, EventArgs e)
         {
             cbFiliaKw.Enabled = chBFiliaKwyd.Checked;
         }
@@ -725,7 +725,7 @@ namespace SelroTro.KontrolaWydrukow
             this.label2 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.dtDataOd = new System.Windows.Forms.DateTimePicker();
-            this.chBFiliaKw = new System.Windows.Forms.TabControl();
+            this.tabControlWydruki = new System.Windows.Forms.TabControl();
             this.cbFiliaKw = new System.Windows.Forms.ComboBox();
             this.chBFiliaKwyd = new System.Windows.Forms.CheckBox();
             this.pageBledy.SuspendLayout();
@@ -736,7 +736,7 @@ namespace SelroTro.KontrolaWydrukow
             this.panel4.SuspendLayout();
             this.panel5.SuspendLayout();
             this.panel3.SuspendLayout();
-            this.chBFiliaKw.SuspendLayout();
+            this.tabControlWydruki.SuspendLayout();
             this.SuspendLayout();
             // 
             // containerListViewColumnHeader1
@@ -1538,18 +1538,18 @@ namespace SelroTro.KontrolaWydrukow
             this.dtDataOd.Size = new System.Drawing.Size(126, 20);
             this.dtDataOd.TabIndex = 0;
             // 
-            // chBFiliaKw
+            // tabControlWydruki
             // 
-            this.chBFiliaKw.Controls.Add(this.pageLogi);
-            this.chBFiliaKw.Controls.Add(this.pageBledy);
-            this.chBFiliaKw.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.chBFiliaKw.Location = new System.Drawing.Point(0, 0);
-            this.chBFiliaKw.Name = "chBFiliaKw";
-            this.chBFiliaKw.SelectedIndex = 0;
-            this.chBFiliaKw.Size = new System.Drawing.Size(1353, 481);
-            this.chBFiliaKw.TabIndex = 0;
-            this.chBFiliaKw.SelectedIndexChanged += new System.EventHandler(this.tabControlWydruki_SelectedIndexChanged);
-            this.chBFiliaKw.Enter += new System.EventHandler(this.tabControlWydruki_Enter);
+            this.tabControlWydruki.Controls.Add(this.pageLogi);
+            this.tabControlWydruki.Controls.Add(this.pageBledy);
+            this.tabControlWydruki.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.tabControlWydruki.Location = new System.Drawing.Point(0, 0);
+            this.tabControlWydruki.Name = "tabControlWydruki";
+            this.tabControlWydruki.SelectedIndex = 0;
+            this.tabControlWydruki.Size = new System.Drawing.Size(1353, 481);
+            this.tabControlWydruki.TabIndex = 0;
+            this.tabControlWydruki.SelectedIndexChanged += new System.EventHandler(this.tabControlWydruki_SelectedIndexChanged);
+            this.tabControlWydruki.Enter += new System.EventHandler(this.tabControlWydruki_Enter);
             // 
             // cbFiliaKw
             // 
@@ -1569,14 +1569,14 @@ namespace SelroTro.KontrolaWydrukow
             this.chBFiliaKwyd.TabIndex = 29;
             this.chBFiliaKwyd.Text = "Filia";
             this.chBFiliaKwyd.UseVisualStyleBackColor = true;
-            this.chBFiliaKwyd.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.chBFiliaKwyd.CheckedChanged += new System.EventHandler(this.chBFiliaKwyd_CheckedChanged);
             // 
             // FmKontrolaWydruku
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1353, 481);
-            this.Controls.Add(this.chBFiliaKw);
+            this.Controls.Add(this.tabControlWydruki);
             this.Name = "FmKontrolaWydruku";
             this.ShowIcon = false;
             this.Text = "Kontrola Wydruku";
@@ -1595,7 +1595,7 @@ namespace SelroTro.KontrolaWydrukow
             this.panel5.PerformLayout();
             this.panel3.ResumeLayout(false);
             this.panel3.PerformLayout();
-            this.chBFiliaKw.ResumeLayout(false);
+            this.tabControlWydruki.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -1669,7 +1669,7 @@ namespace SelroTro.KontrolaWydrukow
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DateTimePicker dtDataOd;
-        private System.Windows.Forms.TabControl chBFiliaKw;
+        private System.Windows.Forms.TabControl tabControlWydruki;
         private System.Windows.Forms.CheckBox cbblad;
         private System.Windows.Forms.CheckBox cbNiepobrane;
         private System.Windows.Forms.ComboBox cbFilia;

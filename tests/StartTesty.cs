@@ -15,7 +15,7 @@ namespace SelroTro.KontrolaWydrukow.Testy
             Assert.Equal("Kontrola Wydruku", okno.Text);
             Assert.Equal("Kontrola wydruków", okno.Nazwa);
             Assert.Equal(new[] { "Logi wydruku", "Kolejka wydruku" },
-                Pole<TabControl>("chBFiliaKw").TabPages.Cast<TabPage>().Select(zakladka => zakladka.Text));
+                Pole<TabControl>("tabControlWydruki").TabPages.Cast<TabPage>().Select(zakladka => zakladka.Text));
             foreach (string lista in new[] { "cbFilia", "cbFiliaKw" })
             {
                 ComboBox filie = Pole<ComboBox>(lista);

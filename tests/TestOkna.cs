@@ -63,7 +63,7 @@ namespace SelroTro.KontrolaWydrukow.Testy
 
         protected void PokazKolejke()
         {
-            Pole<TabControl>("chBFiliaKw").SelectedTab = Pole<TabPage>("pageBledy");
+            Pole<TabControl>("tabControlWydruki").SelectedTab = Pole<TabPage>("pageBledy");
             Application.DoEvents();
         }
 
