@@ -74,12 +74,12 @@ namespace SelroTro.KontrolaWydrukow
             ZWKontrolaWydruku zw = new ZWKontrolaWydruku();
             object[] Parm = new object[] { null, Thread.CurrentThread };
             DataTable FragTabLogi = new DataTable();
-            Array TmpParam2 = (Array)Param;
-            int MinId = (int)TmpParam2.GetValue(0);
-            int MaxId = (int)TmpParam2.GetValue(1);
-            DateTime DataOd = (DateTime)TmpParam2.GetValue(2);
-            DateTime DataDo = (DateTime)TmpParam2.GetValue(3);
-            int NrFilii = (int)TmpParam2.GetValue(4);
+            object[] TabParam = (object[])Param;
+            int MinId = (int)TabParam[0];
+            int MaxId = (int)TabParam[1];
+            DateTime DataOd = (DateTime)TabParam[2];
+            DateTime DataDo = (DateTime)TabParam[3];
+            int NrFilii = (int)TabParam[4];
             int step = 100;
 
             int maxWart = MaxId;
@@ -514,9 +514,8 @@ namespace SelroTro.KontrolaWydrukow
             }
 
             ContainerListViewItem item = lvBledy.SelectedItems[0];
-            Boolean logoj = checkLoguj.Checked;
 
-            zWKontrolaWydruku.PonownieDrukuj(Convert.ToInt32(item.SubItems[9].Text), CLUzytkownik.Uzytkownik.Uzyt_id, item.SubItems[1].Text, logoj, edDrukarkaBledy.Text.Trim());
+            zWKontrolaWydruku.PonownieDrukuj(Convert.ToInt32(item.SubItems[9].Text), CLUzytkownik.Uzytkownik.Uzyt_id, item.SubItems[1].Text, checkLoguj.Checked, edDrukarkaBledy.Text.Trim());
             edDrukarkaBledy.Text = "";
             AktualizujBledy(dtDataOdBledy.Value, dtDataDoBledy.Value);
         }
