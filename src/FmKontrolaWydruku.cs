@@ -162,8 +162,8 @@ namespace SelroTro.KontrolaWydrukow
                 ContainerListViewSubItem pozycjaDlaDaty = new ContainerListViewSubItem(0);
                 pozycjaDlaDaty.Text = row["DATA_WYDRUKU"].ToString();
 
-                ContainerListViewSubItem pozycjaDlaNrDrukowj = new ContainerListViewSubItem(1);
-                pozycjaDlaNrDrukowj.Text = row["PC_ID"].ToString();
+                ContainerListViewSubItem pozycjaDlaDrukarki = new ContainerListViewSubItem(1);
+                pozycjaDlaDrukarki.Text = row["PC_ID"].ToString();
 
                 ContainerListViewSubItem pozycjaDlaTypu = new ContainerListViewSubItem(2);
                 pozycjaDlaTypu.Text = (row["RODZAJ_WYDRUKU"].ToString() == "F" ? "Fiskalny" : "Zwykły");
@@ -181,20 +181,20 @@ namespace SelroTro.KontrolaWydrukow
 
                 ContainerListViewSubItem pozycjaDlaZnacznika = new ContainerListViewSubItem(7);
                 pozycjaDlaZnacznika.Text = row["ZNACZNIK"].ToString();
-                ContainerListViewSubItem pozycjaDlaZnacznika1 = new ContainerListViewSubItem(9);
-                pozycjaDlaZnacznika1.Text = "";
+                ContainerListViewSubItem pozycjaDlaOpisu = new ContainerListViewSubItem(9);
+                pozycjaDlaOpisu.Text = "";
                 ContainerListViewSubItem pozycjaDlaFilia = new ContainerListViewSubItem(8);
                 pozycjaDlaFilia.Text = row["filia_skrot"].ToString();
                 //dodanie do wiersza
                 item.SubItems.Add(pozycjaDlaDaty);
-                item.SubItems.Add(pozycjaDlaNrDrukowj);
+                item.SubItems.Add(pozycjaDlaDrukarki);
                 item.SubItems.Add(pozycjaDlaTypu);
                 item.SubItems.Add(pozycjaDlaOpisuStare);
                 item.SubItems.Add(pozycjaDlaOpisuNowe);
                 item.SubItems.Add(pozycjaDlaUzytkownika);
                 item.SubItems.Add(pozycjaDlaDrukID);
                 item.SubItems.Add(pozycjaDlaZnacznika);
-                item.SubItems.Add(pozycjaDlaZnacznika1);
+                item.SubItems.Add(pozycjaDlaOpisu);
                 item.SubItems.Add(pozycjaDlaFilia);
 
                 lvLogi.Items.Add(item);
@@ -278,8 +278,8 @@ namespace SelroTro.KontrolaWydrukow
                 ContainerListViewSubItem pozycjaDlaDaty = new ContainerListViewSubItem(0);
                 pozycjaDlaDaty.Text = row["DATA_WYDRUKU"].ToString();
 
-                ContainerListViewSubItem pozycjaDlaNrDrukowj = new ContainerListViewSubItem(1);
-                pozycjaDlaNrDrukowj.Text = row["PC_ID"].ToString();
+                ContainerListViewSubItem pozycjaDlaDrukarki = new ContainerListViewSubItem(1);
+                pozycjaDlaDrukarki.Text = row["PC_ID"].ToString();
 
                 ContainerListViewSubItem pozycjaDlaTypu = new ContainerListViewSubItem(2);
                 pozycjaDlaTypu.Text = (row["RODZAJ_WYDRUKU"].ToString() == "F" ? "Fiskalny" : "Zwykły");
@@ -298,22 +298,22 @@ namespace SelroTro.KontrolaWydrukow
                 ContainerListViewSubItem pozycjaDlaZnacznika = new ContainerListViewSubItem(7);
                 pozycjaDlaZnacznika.Text = row["ZNACZNIK"].ToString();
 
-                ContainerListViewSubItem pozycjaDlaZnacznika1 = new ContainerListViewSubItem(8);
-                pozycjaDlaZnacznika1.Text = "";
+                ContainerListViewSubItem pozycjaDlaOpisu = new ContainerListViewSubItem(8);
+                pozycjaDlaOpisu.Text = "";
 
                 ContainerListViewSubItem pozycjaDlaFilia = new ContainerListViewSubItem(9);
                 pozycjaDlaFilia.Text = row["filia_skrot"].ToString();
 
                 //dodanie do wiersza
                 item.SubItems.Add(pozycjaDlaDaty);
-                item.SubItems.Add(pozycjaDlaNrDrukowj);
+                item.SubItems.Add(pozycjaDlaDrukarki);
                 item.SubItems.Add(pozycjaDlaTypu);
                 item.SubItems.Add(pozycjaDlaOpisuStare);
                 item.SubItems.Add(pozycjaDlaOpisuNowe);
                 item.SubItems.Add(pozycjaDlaUzytkownika);
                 item.SubItems.Add(pozycjaDlaDrukID);
                 item.SubItems.Add(pozycjaDlaZnacznika);
-                item.SubItems.Add(pozycjaDlaZnacznika1);
+                item.SubItems.Add(pozycjaDlaOpisu);
                 item.SubItems.Add(pozycjaDlaFilia);
 
                 lvLogi.Items.Add(item);
@@ -377,8 +377,8 @@ namespace SelroTro.KontrolaWydrukow
                 ContainerListViewSubItem pozycjaDlaDaty = new ContainerListViewSubItem(1);
                 pozycjaDlaDaty.Text = row["DATA_WPROWADZENIA"].ToString();
 
-                ContainerListViewSubItem pozycjaDlaNrDrukowj = new ContainerListViewSubItem(2);
-                pozycjaDlaNrDrukowj.Text = row["PC_ID"].ToString();
+                ContainerListViewSubItem pozycjaDlaDrukarki = new ContainerListViewSubItem(2);
+                pozycjaDlaDrukarki.Text = row["PC_ID"].ToString();
 
                 ContainerListViewSubItem pozycjaDlaTypu = new ContainerListViewSubItem(3);
                 pozycjaDlaTypu.Text = (row["RODZAJ_WYDRUKU"].ToString() == "F" ? "Fiskalny" : "Zwykły");
@@ -409,7 +409,7 @@ namespace SelroTro.KontrolaWydrukow
                 //dodanie do wiersza
                 item.SubItems.Add(pozycjaDlaBledu);
                 item.SubItems.Add(pozycjaDlaDaty);
-                item.SubItems.Add(pozycjaDlaNrDrukowj);
+                item.SubItems.Add(pozycjaDlaDrukarki);
                 item.SubItems.Add(pozycjaDlaTypu);
                 item.SubItems.Add(pozycjaDlaOpisuStare);
                 item.SubItems.Add(pozycjaDlaOpisuNowe);
