@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SelroTro.Ogolne.Wyjatki;
 using SelroTro.Komponenty.TreeList;
 using System.Data;
 using System.Threading;
@@ -9,7 +8,6 @@ using SelroTro.Ogolne;
 using System;
 using SelroTro.ModulBazowy;
 using SelroTro.Zwrotnica;
-using SelroTro.Ogolne.Kontrolki;
 
 namespace SelroTro.KontrolaWydrukow
 {
